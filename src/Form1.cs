@@ -47,11 +47,11 @@ namespace TEST
 
         private string map = "Mainmap";
         private Map mapitem = new Map();
-        private string pictureObjectDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Objects");
-        private string pictureMapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Maps");
-        private string pictureCharakterDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Charakter");
-        private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Enemies");
-        private string pictureItemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Items");
+        private string pictureObjectDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Objects");
+        private string pictureMapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Maps");
+        private string pictureCharakterDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Charakter");
+        private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Enemies");
+        private string pictureItemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Items");
         private string mapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
         private string itemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\items.json");
 
@@ -1190,9 +1190,8 @@ namespace TEST
 
                 if (item.Img != null)
                 {
-                    // Chest images are loaded from the enemies picture folder here. Update_Objects
-                    // loads them from the objects folder.
-                    picturebox.Image = new Bitmap(Path.Combine(pictureEnemiesDirectory, item.Img));
+                    // Chest images are loaded from the objects folder, as in Update_Objects.
+                    picturebox.Image = new Bitmap(Path.Combine(pictureObjectDirectory, item.Img));
                 }
                 picturebox.BackColor = Color.Transparent;
                 this.Controls.Add(picturebox);

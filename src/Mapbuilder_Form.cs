@@ -35,13 +35,13 @@ namespace TEST
         /// Each entry is the base directory joined with a relative folder. Only file names are
         /// stored on elements, so display always recombines them with one of these folders.
         /// </summary>
-        private string pictureMapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Maps");
+        private string pictureMapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Maps");
 
-        private string pictureObjectDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Objects");
+        private string pictureObjectDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Objects");
 
-        private string pictureCharakterDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Charakter");
+        private string pictureCharakterDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Charakter");
 
-        private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures\\Enemies");
+        private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Enemies");
 
         private string mapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
 

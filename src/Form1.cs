@@ -1050,12 +1050,12 @@ namespace TEST
                 if (enemielist[enemies.IndexOf(enemy)].Invisframes < 0)
                 {
                     Item weapon = hotbar[player.Selected_Slot];
-                    // The enemy's defense divides the damage instead of multiplying it: damage /
-                    // (1 - Defense/100). This is the reverse of the player's formula in TakeDmg.
-                    // If the enemy's health is not above that amount, the hit kills it.
-                    if (enemielist[enemies.IndexOf(enemy)].Healh > (weapon.Damage / (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime))))
+                    // The enemy's defense multiplies the damage by (1 - Defense/100), the same
+                    // formula as the player's in TakeDmg. If the enemy's health is not above that
+                    // amount, the hit kills it.
+                    if (enemielist[enemies.IndexOf(enemy)].Healh > (weapon.Damage * (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime))))
                     {
-                        enemielist[enemies.IndexOf(enemy)].Healh = enemielist[enemies.IndexOf(enemy)].Healh - (weapon.Damage / (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime)));
+                        enemielist[enemies.IndexOf(enemy)].Healh = enemielist[enemies.IndexOf(enemy)].Healh - (weapon.Damage * (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime)));
                         enemielist[enemies.IndexOf(enemy)].Invisframes = 20;
                     }
                     else
@@ -1286,9 +1286,9 @@ namespace TEST
                     {
                         elements[i].Image = new Bitmap(Path.Combine(pictureObjectDirectory, worldelements[i].Img));
                     }
-                    // Every filled slot is made visible and enabled, unlike the startup code,
-                    // which hides invisible-flagged elements.
-                    elements[i].Visible = true;
+                    // Every filled slot is enabled; invisible-flagged elements stay hidden, as at
+                    // startup.
+                    elements[i].Visible = !worldelements[i].Invisible;
                     elements[i].Enabled = true;
                 }
                 else

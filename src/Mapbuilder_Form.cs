@@ -149,7 +149,7 @@ namespace TEST
 
             // While any edit or save panel is visible, keys are ignored. Otherwise arrow presses
             // in its text boxes would scroll the map behind it.
-            if (this.groupBoxObjectcreation.Visible | this.groupBoxEnemyCreation.Visible | this.groupLoadMap.Visible | this.groupItemAdd.Visible | this.groupBoxSave.Visible)
+            if (this.groupBoxObjectcreation.Visible | this.groupBoxEnemyCreation.Visible | this.groupBoxChestCreation.Visible | this.groupLoadMap.Visible | this.groupItemAdd.Visible | this.groupBoxSave.Visible)
             {
                 return;
             }
@@ -432,13 +432,8 @@ namespace TEST
             // it to that element's stored file name, so saving without picking a picture keeps the
             // old image.
             filepaths = item.Img;
-            txtboxText.Text = "";
-            // Each text line is written back with a leading '|', the separator btnOSave_Click
-            // splits on.
-            foreach (var i in item.Text)
-            {
-                txtboxText.Text += "|" + i;
-            }
+            // The text lines are joined with '|', the separator btnOSave_Click splits on.
+            txtboxText.Text = string.Join("|", item.Text);
             checkInvisible.Checked = item.Invisible;
             combOAction.Text = item.Action.ToString();
             combOType.Text = item.Type.ToString(); 
@@ -906,6 +901,7 @@ namespace TEST
                 this.lBoxObjects.Items.Clear();
                 this.lBoxEnemy.Items.Clear();
                 this.lBoxChest.Items.Clear();
+                this.lBoxItem.Items.Clear();
                 this.tabControl.Location = new Point(0, 0);
                 this.tabControl.Visible = true;
                 this.tabControl.BringToFront();
@@ -920,6 +916,10 @@ namespace TEST
                 foreach (var i in this.chests)
                 {
                     lBoxChest.Items.Add(string.Format("Id:{0}, Name: {1}, Pos:{2}/{3}, Size:{4}/{5}", i.Id, i.Name, i.Location.X, i.Location.Y, i.Size.Width, i.Size.Height));
+                }
+                foreach (var i in this.itemlist)
+                {
+                    lBoxItem.Items.Add(string.Format("Id:{0}, Name: {1}", i.Id, i.Name));
                 }
                 btnList.BringToFront();
             }          

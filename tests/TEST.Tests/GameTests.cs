@@ -54,7 +54,7 @@ namespace TEST.Tests
         public void Arrow_keys_move_and_turn_the_character_until_an_obstacle_a_chest_or_the_map_edge_stops_it()
         {
             World(elements: new List<Worldelement> { Element("Rock", Elementtype.Obstacle, ElementAction.None, 556, 500) },
-                chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), ItemId = "spear" } });
+                chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), ItemId = SpearId } });
             using (var sprite = new Bitmap(50, 50))
             {
                 using (var g = Graphics.FromImage(sprite)) g.FillRectangle(Brushes.Red, 0, 0, 50, 1);
@@ -118,7 +118,7 @@ namespace TEST.Tests
         [Fact]
         public void A_opens_a_chest_once_and_puts_its_item_into_the_first_free_slot()
         {
-            World(chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), Img = "TestChest.png", ItemId = "spear" } });
+            World(chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), Img = "TestChest.png", ItemId = SpearId } });
             // Chest pictures are read from the Objects folder, where the Mapbuilder saves them.
             Picture("Objects/TestChest.png", 40, 40);
             using (var game = Start())
@@ -166,7 +166,7 @@ namespace TEST.Tests
         public void S_hits_the_enemy_in_front_with_sword_or_spear_until_its_health_runs_out()
         {
             World(enemies: new List<Enemy> { Enemy("Rat", Movement_Type.Rat, 505, 460, health: 25) },
-                chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), ItemId = "spear" } });
+                chests: new List<Chest> { new Chest { Id = "c", Name = "Chest", Location = new Point(454, 500), Size = new Size(40, 40), ItemId = SpearId } });
             using (var game = Start())
             {
                 var rat = Get<List<Enemy>>(game, "enemielist")[0];

@@ -19,6 +19,7 @@ namespace TEST.Tests
     /// </summary>
     static class Helpers
     {
+        public const string SpearId = "5f0c0b1e-8a8e-4c55-9a39-3c3f0f1d2a11";
         public static readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
@@ -97,7 +98,7 @@ namespace TEST.Tests
             {
                 Item("Midas_Leg_1", "Sword", Weapontype.Sword, 10, 40),
                 Item("Terminator_Leg_2", "Bow", Weapontype.Bow, 5, 0),
-                Item("spear", "Spear", Weapontype.Spear, 15, 80),
+                Item(SpearId, "Spear", Weapontype.Spear, 15, 80),
             });
             Write("Elements/Mainmap/worldelements.json", elements ?? new List<Worldelement>());
             Write("Elements/Mainmap/enemies.json", enemies ?? new List<Enemy>());

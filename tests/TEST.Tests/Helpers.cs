@@ -23,14 +23,10 @@ namespace TEST.Tests
         public static readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        public static T Get<T>(object o, string name)
-        {
-            var field = o.GetType().GetField(name, All);
-            if (field != null) return (T)field.GetValue(o);
-            return (T)o.GetType().GetProperty(name, All).GetValue(o);
-        }
+        /// <summary>The program's own JSON reader and writer for the Elements folder.</summary>
+        public static readonly Element_Factory Files = new Element_Factory();
 
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
 
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
@@ -100,12 +96,12 @@ namespace TEST.Tests
                 Item("Terminator_Leg_2", "Bow", Weapontype.Bow, 5, 0),
                 Item(SpearId, "Spear", Weapontype.Spear, 15, 80),
             });
-            Write("Elements/Mainmap/worldelements.json", elements ?? new List<Worldelement>());
-            Write("Elements/Mainmap/enemies.json", enemies ?? new List<Enemy>());
-            Write("Elements/Mainmap/chests.json", chests ?? new List<Chest>());
-            Write("Elements/Cave/worldelements.json", caveElements ?? new List<Worldelement>());
-            Write("Elements/Cave/enemies.json", new List<Enemy>());
-            Write("Elements/Cave/chests.json", new List<Chest>());
+            Files.Json_Write_Worldelement(elements ?? new List<Worldelement>(), "Mainmap");
+            Files.Json_Write_Enemy(enemies ?? new List<Enemy>(), "Mainmap");
+            Files.Json_Write_Chest(chests ?? new List<Chest>(), "Mainmap");
+            Files.Json_Write_Worldelement(caveElements ?? new List<Worldelement>(), "Cave");
+            Files.Json_Write_Enemy(new List<Enemy>(), "Cave");
+            Files.Json_Write_Chest(new List<Chest>(), "Cave");
             Picture("Maps/TestMain.png", 1000, 1000);
             Picture("Maps/TestCave.png", 400, 400);
         }

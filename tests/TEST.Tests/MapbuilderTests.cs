@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using TEST.Objects;
 using Xunit;
 using static TEST.Tests.Helpers;
@@ -53,7 +52,9 @@ namespace TEST.Tests
 
         static PictureBox BoxOf(Mapbuilder builder, string id, string name) => Get<PictureBox[]>(builder, "boxes").First(b => b.Name == id + name);
 
-        static List<T> Read<T>(string relative) => JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(Path.Combine(Base, "Elements", relative)));
+        static List<Map> Maps() => Files.Set_Maps(Path.Combine(Base, "Elements", "maps.json"));
+
+        static List<Item> Items() => Files.Set_Items(Path.Combine(Base, "Elements", "items.json"));
 
         static void SaveMap(Mapbuilder builder, params string[] namesAndValues)
         {
@@ -82,20 +83,20 @@ namespace TEST.Tests
 
             SaveMap(builder, "txtMapSpawnX", "200", "txtMapSpawnY", "200", "txtMapWidth", "400", "txtMapHeight", "400");
             Assert.True(builder.IsDisposed);
-            var saved = Read<Map>("maps.json").Single(m => m.Name == "TestCave");
+            var saved = Maps().Single(m => m.Name == "TestCave");
             Assert.True(Guid.TryParse(saved.Id, out _));
             Assert.Equal("TestCave.png", saved.Img);
             Assert.Equal(new Point(200, 200), saved.SpawnPoint);
-            var exit = Read<Worldelement>("TestCave/worldelements.json").Single();
+            var exit = Files.Set_Elements("TestCave").Single();
             Assert.Equal(("Exit", "TestCave", new Point(120, 80)), (exit.Name, exit.Mapindex, exit.Location));
-            Assert.Empty(Read<Enemy>("TestCave/enemies.json"));
+            Assert.Empty(Files.Set_Enemies("TestCave"));
         }
 
         [Fact]
         public void A_loaded_map_shows_its_elements_and_saving_keeps_its_id_and_the_game_starts_on_it()
         {
             var builder = OpenMainmap();
-            string id = Read<Map>("maps.json").Single(m => m.Name == "Mainmap").Id;
+            string id = Maps().Single(m => m.Name == "Mainmap").Id;
             Assert.False(Get<Button>(builder, "btnupdateMap").Visible);
             Assert.True(BoxOf(builder, Melvin.Id, "Melvin").Visible);
             Assert.Equal(new Point(100, 100), BoxOf(builder, Melvin.Id, "Melvin").Location);
@@ -109,7 +110,7 @@ namespace TEST.Tests
             Call(builder, "btnESave_Click", builder, EventArgs.Empty);
             SaveMap(builder);
 
-            Assert.Equal(id, Read<Map>("maps.json").Single(m => m.Name == "Mainmap").Id);
+            Assert.Equal(id, Maps().Single(m => m.Name == "Mainmap").Id);
             using (var game = new Form1())
             {
                 Assert.Equal(new[] { "Slime", "Rat" }, Get<List<Enemy>>(game, "enemielist").Select(e => e.Name));
@@ -149,7 +150,7 @@ namespace TEST.Tests
             Fill(builder, "txtIName", "Hammer", "txtIDMG", "20", "txtIReach", "30");
             Get<ComboBox>(builder, "comboIType").SelectedItem = Weapontype.Hammer;
             Call(builder, "btnISave_Click", builder, EventArgs.Empty);
-            var hammer = Read<Item>("items.json").Single(i => i.Name == "Hammer");
+            var hammer = Items().Single(i => i.Name == "Hammer");
             Assert.Equal((20, 30, Weapontype.Hammer, 1), (hammer.Damage, hammer.Reach, hammer.Weapontype, hammer.MaxStack));
             builder.Close();
         }
@@ -167,8 +168,8 @@ namespace TEST.Tests
             Get<TextBox>(builder, "txtIDMG").Text = "25";
             Get<ComboBox>(builder, "comboIType").SelectedItem = Weapontype.Spear;
             Call(builder, "btnISave_Click", builder, EventArgs.Empty);
-            Assert.Equal(25, Read<Item>("items.json").Single(i => i.Id == SpearId).Damage);
-            Assert.Equal(3, Read<Item>("items.json").Count);
+            Assert.Equal(25, Items().Single(i => i.Id == SpearId).Damage);
+            Assert.Equal(3, Items().Count);
 
             items.SelectedItem = null;
             Call(builder, "btnList_Click", builder, EventArgs.Empty);

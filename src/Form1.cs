@@ -1270,6 +1270,7 @@ namespace TEST
             chests = new List<Chest>();
 
             worldelements.AddRange(element_Factory.Set_Elements(map));
+            worldelements.AddRange(element_Factory.Set_Inviswalls(maps.Where(n => n.Name == map).FirstOrDefault()));
 
             enemielist.AddRange(element_Factory.Set_Enemies(map));
 
@@ -1345,28 +1346,6 @@ namespace TEST
                 }
 
 
-            }
-
-
-
-            // Invisible walls are written from the last element box backwards. They overwrite
-            // whatever the loop above put in those slots, and their data is not added to
-            // worldelements, so those boxes have no matching entry there.
-            List<Worldelement> inviswalls = element_Factory.Set_Inviswalls(maps.Where(n => n.Name == map).FirstOrDefault());
-            int j = elements.Count() - 1;
-            foreach (Worldelement mapelement in inviswalls)
-            {
-
-                elements[j].Name = mapelement.Name;
-                elements[j].Size = mapelement.Size;
-                elements[j].Location = mapelement.Location;
-                elements[j].Visible = !mapelement.Invisible;
-                elements[j].Enabled = true;
-                if (mapelement.Img != null)
-                {
-                    elements[j].Image = new Bitmap(Path.Combine(pictureObjectDirectory, mapelement.Img));
-                }
-                j--;
             }
 
 

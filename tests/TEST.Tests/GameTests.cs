@@ -135,7 +135,7 @@ namespace TEST.Tests
         }
 
         [Fact]
-        public void A_at_a_door_loads_its_map_under_the_character_with_that_maps_elements()
+        public void A_at_a_door_loads_its_map_under_the_character_with_that_maps_elements_and_edges()
         {
             var ghost = Element("Ghost", Elementtype.Obstacle, ElementAction.None, 50, 50, "Cave");
             ghost.Invisible = true;
@@ -152,13 +152,22 @@ namespace TEST.Tests
                 Assert.Equal("Cave", Get<string>(game, "map"));
                 Assert.Equal(Get<PictureBox>(game, "Charakter").Location, Screen(game, 200, 300));
                 var boxes = Get<List<PictureBox>>(game, "elements");
-                Assert.Equal(new[] { "Back", "Ghost" }, Get<List<Worldelement>>(game, "worldelements").Select(w => w.Name));
+                Assert.Equal(new[] { "Back", "Ghost", "Wall1", "Wall2", "Wall3", "Wall4" }, Get<List<Worldelement>>(game, "worldelements").Select(w => w.Name));
                 Assert.True(boxes[0].Visible);
                 Assert.Equal(Screen(game, 200, 100), boxes[0].Location);
                 // An element saved as invisible stays hidden after the door, as it is at start.
                 Assert.False(boxes[1].Visible);
                 Assert.True(boxes[1].Enabled);
                 Assert.False(Get<List<PictureBox>>(game, "enemies")[0].Visible);
+
+                // Cave's left edge stops the character, and A there finds the wall's own data.
+                Key(game, Keys.Left);
+                Move(game, 80);
+                Key(game, Keys.Left, false);
+                Assert.Equal(0, MapPoint(game, Get<PictureBox>(game, "Charakter")).X);
+                Key(game, Keys.A);
+                Assert.Equal("Cave", Get<string>(game, "map"));
+                Assert.Equal("", Message(game));
             }
         }
 

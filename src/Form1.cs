@@ -70,6 +70,7 @@ namespace TEST
         private int bowlifetime_count = 0;
         private const int bowlifetime = 100;
         private bool arrowshoot = false;
+        private int arrowslot;
         private int bird_cldown = 20;
         private bool bird_flight = false;
         private int bird_iterator = 50;
@@ -305,18 +306,22 @@ namespace TEST
                 enemy.Invisframes--;
                 Enemy_Movement(enemy);
             }
-            // While an arrow is in flight, Attack is called again every tick. That call is what
-            // moves the arrow and tests it for hits.
+            // While an arrow is in flight, Attack is called again every tick, with the slot that
+            // shot it even if another slot is selected. That call is what moves the arrow and
+            // tests it for hits.
             if (arrowshoot)
             {
                 bowlifetime_count++;
+                int selected = player.Selected_Slot;
+                player.Selected_Slot = arrowslot;
                 Attack();
+                player.Selected_Slot = selected;
             }
             // An arrow lives for bowlifetime ticks: 100 × 16 ms, about 1.6 s. After that the
             // slot's box is hidden and a new shot can be aimed.
             if (bowlifetime_count > bowlifetime)
             {
-                hotbaritems[player.Selected_Slot].Visible = false;
+                hotbaritems[arrowslot].Visible = false;
                 arrowshoot = false;
                 bowlifetime_count = 0;
 
@@ -609,7 +614,8 @@ namespace TEST
         /// </summary>
         private void Checkaction()
         {
-            foreach (PictureBox i in elements)
+            // A copy is walked, since a door's Update_Objects may add boxes to elements.
+            foreach (PictureBox i in elements.ToList())
             {
                 if (i.Enabled)
                 {
@@ -735,9 +741,9 @@ namespace TEST
                 // straight to Died, and Died refills the bar.
                 if (healthbar.Value > dmg)
                 {
-                    // bowlifetime (100) is also used as the scale for defense here. Damage is
-                    // multiplied by 1 - Defense/100.
-                    healthbar.Value = healthbar.Value - (dmg * (1 - (player.Defense / bowlifetime)));
+                    // bowlifetime (100) is also used as the scale for defense here. Defense takes
+                    // that many percent off the damage.
+                    healthbar.Value = healthbar.Value - (dmg * (bowlifetime - player.Defense) / bowlifetime);
                     invinciblityFrames = 50;
                 }
                 else
@@ -874,17 +880,17 @@ namespace TEST
                                         weaponbounds.Height = 20;
                                         break;
                                     case Direction.Down:
-                                        hotbaritems[player.Selected_Slot].Image = new Bitmap(image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Down));
+                                        hotbaritems[player.Selected_Slot].Image = image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Down);
                                         weaponbounds.Width = 10;
                                         weaponbounds.Height = 20;
                                         break;
                                     case Direction.Right:
-                                        hotbaritems[player.Selected_Slot].Image = new Bitmap(image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Right));
+                                        hotbaritems[player.Selected_Slot].Image = image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Right);
                                         weaponbounds.Width = 20;
                                         weaponbounds.Height = 10;
                                         break;
                                     case Direction.Left:
-                                        hotbaritems[player.Selected_Slot].Image = new Bitmap(image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Left));
+                                        hotbaritems[player.Selected_Slot].Image = image_Factory.RotateImage(Path.Combine(pictureItemDirectory, "Arrow.png"), Direction.Left);
                                         weaponbounds.Width = 20;
                                         weaponbounds.Height = 10;
                                         break;
@@ -894,6 +900,7 @@ namespace TEST
 
                                 hotbaritems[player.Selected_Slot].Visible = true;
                                 hotbaritems[player.Selected_Slot].Enabled = true;
+                                arrowslot = player.Selected_Slot;
                             }
 
 
@@ -904,9 +911,12 @@ namespace TEST
                             arrowshoot = true;
 
 
-                            // The arrow moves once for each enemy on every pass, because this sits
-                            // inside the per-enemy loop.
-                            Move_Arrow();
+                            // The arrow moves once per pass, on the first enemy's turn, and is
+                            // then tested against every enemy.
+                            if (enemies.IndexOf(enemy) == 0)
+                            {
+                                Move_Arrow();
+                            }
                             Hitenemy(enemy);
                             break;
                         }
@@ -1043,19 +1053,20 @@ namespace TEST
         {
 
             Rectangle weaponbounds = hotbaritems[player.Selected_Slot].Bounds;
-            if (enemy.Bounds.IntersectsWith(weaponbounds))
+            // Placeholder and dead enemy boxes are disabled and have no living enemy to hurt.
+            if (enemy.Enabled && enemy.Bounds.IntersectsWith(weaponbounds))
             {
                 // enemies and enemielist are parallel. The PictureBox's index is the only way back
                 // to its Enemy data.
                 if (enemielist[enemies.IndexOf(enemy)].Invisframes < 0)
                 {
                     Item weapon = hotbar[player.Selected_Slot];
-                    // The enemy's defense multiplies the damage by (1 - Defense/100), the same
-                    // formula as the player's in TakeDmg. If the enemy's health is not above that
-                    // amount, the hit kills it.
-                    if (enemielist[enemies.IndexOf(enemy)].Healh > (weapon.Damage * (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime))))
+                    // The enemy's defense takes Defense percent off the damage, the same formula as
+                    // the player's in TakeDmg; 100 or more leaves none. If the enemy's health is
+                    // not above that amount, the hit kills it.
+                    if (enemielist[enemies.IndexOf(enemy)].Healh > (weapon.Damage * Math.Max(0, bowlifetime - enemielist[enemies.IndexOf(enemy)].Defense) / bowlifetime))
                     {
-                        enemielist[enemies.IndexOf(enemy)].Healh = enemielist[enemies.IndexOf(enemy)].Healh - (weapon.Damage * (1 - (enemielist[enemies.IndexOf(enemy)].Defense / bowlifetime)));
+                        enemielist[enemies.IndexOf(enemy)].Healh = enemielist[enemies.IndexOf(enemy)].Healh - (weapon.Damage * Math.Max(0, bowlifetime - enemielist[enemies.IndexOf(enemy)].Defense) / bowlifetime);
                         enemielist[enemies.IndexOf(enemy)].Invisframes = 20;
                     }
                     else
@@ -1083,6 +1094,7 @@ namespace TEST
             // An item without an image leaves the previous item's picture on screen.
             if (hotbar[player.Selected_Slot].Img != null)
             {
+                hotbaritempicture.Image?.Dispose();
                 hotbaritempicture.Image = new Bitmap(Path.Combine(pictureItemDirectory, hotbar[player.Selected_Slot].Img));
             }
         }
@@ -1108,8 +1120,8 @@ namespace TEST
         }
         /// <summary>
         /// One PictureBox is created for each loaded element, enemy and chest, plus one for each
-        /// hotbar slot. These boxes are created once and reused for every later map, so their
-        /// counts are fixed here.
+        /// hotbar slot. These boxes are reused for every later map; Update_Objects only adds boxes
+        /// when a map has more entries than these.
         /// </summary>
         private void Generate_Initialisation()
         {
@@ -1256,10 +1268,24 @@ namespace TEST
             }
         }
         /// <summary>
-        /// The fixed set of PictureBoxes is reloaded with the current map's data. Boxes beyond the
+        /// Adds transparent boxes to Backgroundbox until the list holds count of them. The loops
+        /// in Update_Objects then fill them like the others.
+        /// </summary>
+        private void Add_Boxes(List<PictureBox> boxes, int count)
+        {
+            while (boxes.Count < count)
+            {
+                var picturebox = new PictureBox();
+                picturebox.BackColor = Color.Transparent;
+                Backgroundbox.Controls.Add(picturebox);
+                boxes.Add(picturebox);
+            }
+        }
+        /// <summary>
+        /// The set of PictureBoxes is reloaded with the current map's data. Boxes beyond the
         /// new map's entries become disabled placeholders. Entries beyond the existing box count
-        /// get no box and are not shown. This must run while shiftX and shiftY are 0, because the
-        /// data's locations are unshifted map coordinates.
+        /// get new boxes. This must run while shiftX and shiftY are 0, because the data's
+        /// locations are unshifted map coordinates.
         /// </summary>
         private void Update_Objects()
         {
@@ -1275,6 +1301,10 @@ namespace TEST
             enemielist.AddRange(element_Factory.Set_Enemies(map));
 
             chests.AddRange(element_Factory.Set_Chests(map));
+
+            Add_Boxes(elements, worldelements.Count);
+            Add_Boxes(enemies, enemielist.Count);
+            Add_Boxes(chestboxlist, chests.Count);
 
             for (int i = 0; i < elements.Count(); i++)
             {
@@ -1768,6 +1798,7 @@ namespace TEST
         {
             // Load the original image into a Bitmap
 
+            originalImage?.Dispose();
             originalImage = new Bitmap(piclink);
 
 

@@ -144,7 +144,9 @@ namespace TEST.Tests
             door.TeleportLoc = new Point(200, 300);
             World(elements: new List<Worldelement> { door, Element("Melvin", Elementtype.Person, ElementAction.Speak, 300, 300, "Mainmap", "Hi") },
                 enemies: new List<Enemy> { Enemy("Slime", Movement_Type.Rat, 800, 800) },
-                caveElements: new List<Worldelement> { Element("Back", Elementtype.Door, ElementAction.Enter, 200, 100, "Cave"), ghost });
+                caveElements: new List<Worldelement> { Element("Back", Elementtype.Door, ElementAction.Enter, 200, 100, "Cave"), ghost, Element("Crate", Elementtype.Obstacle, ElementAction.None, 300, 300, "Cave") });
+            // Cave has more elements and enemies than Mainmap has boxes.
+            Files.Json_Write_Enemy(new List<Enemy> { Enemy("Rat1", Movement_Type.Rat, 100, 300), Enemy("Rat2", Movement_Type.Rat, 300, 100) }, "Cave");
             using (var game = Start())
             {
                 Face(game, Keys.Down);
@@ -152,13 +154,16 @@ namespace TEST.Tests
                 Assert.Equal("Cave", Get<string>(game, "map"));
                 Assert.Equal(Get<PictureBox>(game, "Charakter").Location, Screen(game, 200, 300));
                 var boxes = Get<List<PictureBox>>(game, "elements");
-                Assert.Equal(new[] { "Back", "Ghost", "Wall1", "Wall2", "Wall3", "Wall4" }, Get<List<Worldelement>>(game, "worldelements").Select(w => w.Name));
+                Assert.Equal(new[] { "Back", "Ghost", "Crate", "Wall1", "Wall2", "Wall3", "Wall4" }, Get<List<Worldelement>>(game, "worldelements").Select(w => w.Name));
+                Assert.Equal(new[] { "Back", "Ghost", "Crate", "Wall1", "Wall2", "Wall3", "Wall4" }, boxes.Select(b => b.Name));
+                Assert.Equal(new[] { "Rat1", "Rat2" }, Get<List<PictureBox>>(game, "enemies").Select(b => b.Name));
+                Assert.True(Get<List<PictureBox>>(game, "enemies")[1].Visible);
+                Tick(game);
                 Assert.True(boxes[0].Visible);
                 Assert.Equal(Screen(game, 200, 100), boxes[0].Location);
                 // An element saved as invisible stays hidden after the door, as it is at start.
                 Assert.False(boxes[1].Visible);
                 Assert.True(boxes[1].Enabled);
-                Assert.False(Get<List<PictureBox>>(game, "enemies")[0].Visible);
 
                 // Cave's left edge stops the character, and A there finds the wall's own data.
                 Key(game, Keys.Left);
@@ -202,7 +207,7 @@ namespace TEST.Tests
         public void S_with_the_bow_shoots_an_arrow_that_hits_and_stops_at_a_wall_until_its_lifetime_ends()
         {
             World(elements: new List<Worldelement> { Element("Rock", Elementtype.Obstacle, ElementAction.None, 650, 500) },
-                enemies: new List<Enemy> { Enemy("Rat", Movement_Type.Rat, 570, 520, health: 5) });
+                enemies: new List<Enemy> { Enemy("Rat", Movement_Type.Rat, 570, 520, health: 5), Enemy("Far", Movement_Type.Rat, 100, 100) });
             using (var game = Start())
             {
                 Tick(game, 21);
@@ -211,11 +216,16 @@ namespace TEST.Tests
                 Key(game, Keys.S);
                 var arrow = Get<List<PictureBox>>(game, "hotbaritems")[1];
                 Assert.True(arrow.Visible);
-                Tick(game, 15);
+                // 4 pixels a tick from the centre, however many enemies there are.
+                Tick(game, 5);
+                Assert.Equal(549, MapPoint(game, arrow).X);
+                Tick(game, 10);
                 Assert.False(Get<List<PictureBox>>(game, "enemies")[0].Visible);
                 Tick(game, 40);
                 // 4-pixel steps: it stops less than a step short of the rock at 650.
                 Assert.InRange(MapPoint(game, arrow).X + arrow.Width, 647, 650);
+                // Selecting the sword mid-flight neither stops nor keeps the arrow.
+                Key(game, Keys.D1);
                 Tick(game, 50);
                 Assert.False(arrow.Visible);
             }
@@ -265,16 +275,28 @@ namespace TEST.Tests
         }
 
         [Fact]
-        public void An_enemy_with_full_defense_takes_no_damage_instead_of_a_division_by_zero()
+        public void Defense_takes_its_percent_off_a_hit_and_an_empty_enemy_box_is_not_hit()
         {
-            World(enemies: new List<Enemy> { Enemy("Tank", Movement_Type.Rat, 505, 460, health: 25, defense: 100) });
+            World(enemies: new List<Enemy>
+            {
+                Enemy("Half", Movement_Type.Rat, 505, 460, health: 25, defense: 50),
+                Enemy("Full", Movement_Type.Rat, 505, 460, health: 25, defense: 100),
+                Enemy("Over", Movement_Type.Rat, 505, 460, health: 25, defense: 200),
+            });
             using (var game = Start())
             {
                 Tick(game, 21);
-                var box = Get<List<PictureBox>>(game, "enemies")[0];
-                Get<List<PictureBox>>(game, "hotbaritems")[0].Bounds = box.Bounds;
-                Call(game, "Hitenemy", box);
-                Assert.Equal(25, Get<List<Enemy>>(game, "enemielist")[0].Healh);
+                var boxes = Get<List<PictureBox>>(game, "enemies");
+                Get<List<PictureBox>>(game, "hotbaritems")[0].Bounds = boxes[0].Bounds;
+                foreach (var box in boxes) Call(game, "Hitenemy", box);
+                Assert.Equal(new[] { 20, 25, 25 }, Get<List<Enemy>>(game, "enemielist").Select(e => e.Healh));
+            }
+            World();
+            using (var game = Start())
+            {
+                var placeholder = Get<List<PictureBox>>(game, "enemies")[0];
+                Get<List<PictureBox>>(game, "hotbaritems")[0].Bounds = placeholder.Bounds;
+                Call(game, "Hitenemy", placeholder);
             }
         }
     }

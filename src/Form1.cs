@@ -1635,7 +1635,8 @@ namespace TEST
         }
         /// <summary>
         /// An unopened chest puts its item into the first empty hotbar slot. If all nine slots are
-        /// full, the item is not stored, but the chest is still marked opened.
+        /// full, the item is not stored, but the chest is still marked opened. A chest saved with
+        /// no item gives nothing.
         /// </summary>
         private async void Open(Chest chest)
         {
@@ -1650,7 +1651,7 @@ namespace TEST
                         break;
                     }
                 }
-                textoutputbox.Text = "You got a " + item.Name;
+                textoutputbox.Text = "You got a " + item?.Name;
                 textoutputbox.BringToFront();
                 chest.Opened = true;
                 textoutputbox.Visible = true;

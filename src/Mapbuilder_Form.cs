@@ -26,8 +26,9 @@ namespace TEST
         public string mappicpath;
  
         /// <summary>
-        /// Fixed pool of 100 picture boxes for placed elements. A box is found again by its Name,
-        /// which AddElements sets to element Id + Name.
+        /// Pool of picture boxes for placed elements: 100 at first, and AddElements adds one when
+        /// all are used. A box is found again by its Name, which AddElements sets to element Id +
+        /// Name.
         /// </summary>
         private PictureBox[] boxes = new PictureBox[100];
 
@@ -193,6 +194,8 @@ namespace TEST
                             string id = text.Substring(3,36).Trim();
                             var item = worldelements.Where(w => w.Id == id).FirstOrDefault();
                             DeleteObjets(item.Id);
+                            // The entry leaves the list, so a second Delete finds no stale selection.
+                            lBoxObjects.Items.Remove(text);
                             tabControl.Visible = false;
                         }
                         else if (lBoxEnemy.SelectedItem != null)
@@ -201,6 +204,7 @@ namespace TEST
                             string id = text.Substring(3, 36).Trim();
                             var item = enemies.Where(en => en.Id == id).FirstOrDefault();
                             DeleteObjets(item.Id);
+                            lBoxEnemy.Items.Remove(text);
                             tabControl.Visible = false;
                         }
                         else if (lBoxChest.SelectedItem != null)
@@ -209,6 +213,7 @@ namespace TEST
                             string id = text.Substring(3, 36).Trim();
                             var item = chests.Where(c => c.Id == id).FirstOrDefault();
                             DeleteObjets(item.Id);
+                            lBoxChest.Items.Remove(text);
                             tabControl.Visible = false;
                         }
                         break;
@@ -239,7 +244,8 @@ namespace TEST
                         } else if (lBoxItem.SelectedItem != null)
                         {
                             string text = lBoxItem.SelectedItem as string;
-                            string id = text.Substring(3, 36).Trim();
+                            // Item Ids need not be GUIDs, so the Id runs up to the comma.
+                            string id = text.Substring(3, text.IndexOf(',') - 3).Trim();
                             var item = itemlist.Where(c => c.Id == id).FirstOrDefault();
                             Set_ItemBox(item);
                             tabControl.Visible = false;
@@ -358,7 +364,7 @@ namespace TEST
         }
 
         /// <summary>
-        /// Hides the box rather than removing it, so the pool keeps 100 entries and later indices
+        /// Hides the box rather than removing it, so the pool keeps its entries and later indices
         /// stay valid.
         /// </summary>
         private void RemoveObjets(string name)
@@ -655,6 +661,7 @@ namespace TEST
             }
             else
             {
+                RemoveObjets(worldelements[index].Id + worldelements[index].Name);
                 worldelements[index] = item;
             }
             groupBoxObjectcreation.Visible = false;
@@ -698,6 +705,7 @@ namespace TEST
             }
             else
             {
+                RemoveObjets(enemies[index].Id + enemies[index].Name);
                 enemies[index] = item;
             }
             groupBoxEnemyCreation.Visible = false;
@@ -725,8 +733,8 @@ namespace TEST
                 item.Id = txtCId.Text;
             }
             // Looks up the Id of the first item whose name matches the combo text. Item names
-            // therefore act as the key here.
-            item.ItemId = itemlist.Where(i => i.Name == comboCItems.Text).Select(i => i.Id).FirstOrDefault().ToString();
+            // therefore act as the key here. With no item chosen the chest holds none.
+            item.ItemId = itemlist.Where(i => i.Name == comboCItems.Text).Select(i => i.Id).FirstOrDefault();
             item.Name = txtCName.Text;
             item.Location = new Point(int.Parse(txtCX.Text), int.Parse(txtCY.Text));
             item.Size = new Size(int.Parse(txtCWidth.Text), int.Parse(txtCHeight.Text));
@@ -737,6 +745,7 @@ namespace TEST
             }
             else
             {
+                RemoveObjets(chests[index].Id + chests[index].Name);
                 chests[index] = item;
             }
             groupBoxChestCreation.Visible = false;
@@ -789,6 +798,7 @@ namespace TEST
             // Items are written to their file as soon as they are saved. Objects, enemies and
             // chests are written only when the map is saved.
             element_Factory.Json_Write_Item(item);
+            ResetGroupBox(groupItemAdd);
         }
 
         /// <summary>
@@ -810,12 +820,20 @@ namespace TEST
                 // With a null image the box keeps whatever image it already had.
                 if (img != null)
                 {
+                    boxes[result.index].Image?.Dispose();
                     boxes[result.index].Image = new Bitmap(img);
                 }
                 boxes[result.index].BringToFront();
                 boxes[result.index].Visible = true;
             } else
             {
+                // A full pool grows by one box.
+                if (elemntcount == boxes.Length)
+                {
+                    Array.Resize(ref boxes, elemntcount + 1);
+                    boxes[elemntcount] = new PictureBox();
+                    this.Controls.Add(boxes[elemntcount]);
+                }
                 boxes[elemntcount].Name = name;
                 boxes[elemntcount].Location = location;
                 boxes[elemntcount].Size = size;
@@ -831,7 +849,9 @@ namespace TEST
         }
 
         /// <summary>
-        /// Clears the fields of a form. SelectedIndex = -1 leaves a combo with no selection.
+        /// Clears the fields of a form and the picked picture. SelectedIndex = -1 leaves a combo
+        /// with no selection; a combo bound to an enum goes back to its first value, as when the
+        /// form first opens, since the save casts its selection.
         /// </summary>
         private void ResetGroupBox(GroupBox groupBox)
         {
@@ -851,24 +871,28 @@ namespace TEST
                 }
                 else if (control is ComboBox comboBox)
                 {
-                    comboBox.SelectedIndex = -1;
+                    comboBox.SelectedIndex = comboBox.DataSource == null ? -1 : 0;
                 }
             }
+            filepaths = null;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             this.groupBoxObjectcreation.Visible = false;
+            ResetGroupBox(groupBoxObjectcreation);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             this.groupBoxEnemyCreation.Visible = false;
+            ResetGroupBox(groupBoxEnemyCreation);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
             this.groupBoxChestCreation.Visible = false;
+            ResetGroupBox(groupBoxChestCreation);
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -884,6 +908,7 @@ namespace TEST
         private void button6_Click(object sender, EventArgs e)
         {
             this.groupItemAdd.Visible = false;
+            ResetGroupBox(groupItemAdd);
         }
 
         /// <summary>
@@ -985,6 +1010,7 @@ namespace TEST
         /// </summary>
         private void LoadImage(string piclink)
         {
+            originalImage?.Dispose();
             originalImage = new Bitmap(piclink);
             pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
             pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
@@ -998,6 +1024,11 @@ namespace TEST
         /// </summary>
         private void DrawImage()
         {
+            // Before a map picture is loaded there is nothing to draw.
+            if (originalImage == null)
+            {
+                return;
+            }
             Bitmap b = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             using (var g = Graphics.FromImage(b))
             {
@@ -1030,6 +1061,11 @@ namespace TEST
         /// </summary>
         private void btnloadmap_Click(object sender, EventArgs e)
         {
+            // Load does nothing until a map is chosen.
+            if (combomaps.SelectedItem == null)
+            {
+                return;
+            }
             mapname = combomaps.SelectedItem.ToString();
             mapitem = maps.Where(n => n.Name == mapname).FirstOrDefault();
             LoadImage(Path.Combine(pictureMapDirectory, mapitem.Img));

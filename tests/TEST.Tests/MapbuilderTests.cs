@@ -95,7 +95,13 @@ namespace TEST.Tests
         [Fact]
         public void A_loaded_map_shows_its_elements_and_saving_keeps_its_id_and_the_game_starts_on_it()
         {
-            var builder = OpenMainmap();
+            var builder = Open();
+            Call(builder, "btnupdateMap_Click", builder, EventArgs.Empty);
+            // Load with no map chosen leaves the panel open.
+            Call(builder, "btnloadmap_Click", builder, EventArgs.Empty);
+            Assert.True(Get<GroupBox>(builder, "groupLoadMap").Visible);
+            Get<ComboBox>(builder, "combomaps").SelectedItem = "Mainmap";
+            Call(builder, "btnloadmap_Click", builder, EventArgs.Empty);
             string id = Maps().Single(m => m.Name == "Mainmap").Id;
             Assert.False(Get<Button>(builder, "btnupdateMap").Visible);
             Assert.True(BoxOf(builder, Melvin.Id, "Melvin").Visible);
@@ -119,7 +125,7 @@ namespace TEST.Tests
         }
 
         [Fact]
-        public void A_double_click_on_an_element_edits_it_and_saving_unchanged_keeps_its_text()
+        public void A_double_click_edits_an_element_or_opens_an_empty_form_for_a_new_one_and_saving_adds_or_replaces_it()
         {
             var builder = OpenMainmap();
             Click(builder, "Object", 120, 120);
@@ -128,6 +134,33 @@ namespace TEST.Tests
             var melvin = builder.worldelements.Single();
             Assert.Equal(Melvin.Id, melvin.Id);
             Assert.Equal(new[] { "Hello", "Bye" }, melvin.Text);
+
+            // Closed after an edit, the form starts a new element empty, with the first type;
+            // its picture is not carried over to the next enemy.
+            Click(builder, "Object", 120, 120);
+            Call(builder, "button1_Click", builder, EventArgs.Empty);
+            Picture("Objects/TestTree.png", 50, 50);
+            for (int i = 0; i < 100; i++)
+            {
+                Click(builder, "Object", 700 + 2 * i, 700);
+                Assert.Equal("", Get<TextBox>(builder, "txtOId").Text);
+                Fill(builder, "txtOName", "Tree", "txtOWidth", "1", "txtOHeight", "1");
+                builder.filepaths = Path.Combine(Base, "Pictures", "Objects", "TestTree.png");
+                Call(builder, "btnOSave_Click", builder, EventArgs.Empty);
+            }
+            Assert.Equal(Melvin.Id, builder.worldelements[0].Id);
+            Assert.Equal((101, Elementtype.Person), (builder.worldelements.Count, builder.worldelements.Last().Type));
+            Assert.True(BoxOf(builder, builder.worldelements.Last().Id, "Tree").Visible);
+            Click(builder, "Enemy", 600, 300);
+            Fill(builder, "txtEName", "Rat", "txtEwidth", "40", "txtEheight", "40", "txtHP", "10", "txtDEF", "0", "txtDMG", "5");
+            Call(builder, "btnESave_Click", builder, EventArgs.Empty);
+            Assert.Null(builder.enemies.Last().Img);
+
+            // A chest saved with no item holds none.
+            Click(builder, "Chest", 400, 500);
+            Fill(builder, "txtCName", "Empty", "txtCWidth", "40", "txtCHeight", "40");
+            Call(builder, "btnCSave_Click", builder, EventArgs.Empty);
+            Assert.Null(builder.chests.Last().ItemId);
 
             // A new chest takes its item from the item list.
             Click(builder, "Chest", 500, 500);
@@ -162,13 +195,12 @@ namespace TEST.Tests
             Call(builder, "btnList_Click", builder, EventArgs.Empty);
             var items = Get<ListBox>(builder, "lBoxItem");
             Assert.Equal(3, items.Items.Count);
-            items.SelectedItem = items.Items.Cast<string>().Single(i => i.Contains("Spear"));
+            items.SelectedItem = items.Items.Cast<string>().Single(i => i.Contains("Sword"));
             Key(builder, Keys.Return);
-            Assert.Equal("Spear", Get<TextBox>(builder, "txtIName").Text);
+            Assert.Equal("Sword", Get<TextBox>(builder, "txtIName").Text);
             Get<TextBox>(builder, "txtIDMG").Text = "25";
-            Get<ComboBox>(builder, "comboIType").SelectedItem = Weapontype.Spear;
             Call(builder, "btnISave_Click", builder, EventArgs.Empty);
-            Assert.Equal(25, Items().Single(i => i.Id == SpearId).Damage);
+            Assert.Equal(25, Items().Single(i => i.Id == "Midas_Leg_1").Damage);
             Assert.Equal(3, Items().Count);
 
             items.SelectedItem = null;
@@ -178,12 +210,17 @@ namespace TEST.Tests
             Key(builder, Keys.Delete);
             Assert.Empty(builder.enemies);
             Assert.False(BoxOf(builder, Slime.Id, "Slime").Visible);
+            Key(builder, Keys.Delete);
             builder.Close();
         }
 
         [Fact]
         public void Arrow_keys_scroll_the_map_and_its_boxes_but_not_while_the_chest_form_is_open()
         {
+            var empty = Open();
+            Key(empty, Keys.Right);
+            Move(empty);
+            empty.Close();
             var builder = OpenMainmap();
             Key(builder, Keys.Right);
             Move(builder, 2);

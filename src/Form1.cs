@@ -1613,6 +1613,8 @@ namespace TEST
         /// </summary>
         private void Enter(Worldelement item)
         {
+            // The maps are read again, so a map saved in the Mapbuilder since the start is found.
+            maps = element_Factory.Set_Maps(mapDirectory);
             map = item.NewMap;
             string piclink = Path.Combine(pictureMapDirectory, maps.Where(n => n.Name == item.NewMap).Select(n => n.Img).FirstOrDefault());
             LoadImage(piclink);

@@ -149,9 +149,14 @@ namespace TEST.Tests
             Files.Json_Write_Enemy(new List<Enemy> { Enemy("Rat1", Movement_Type.Rat, 100, 300), Enemy("Rat2", Movement_Type.Rat, 300, 100) }, "Cave");
             using (var game = Start())
             {
+                // Cave saved 100 wider in the Mapbuilder after the start.
+                var cave = Files.Set_Maps(System.IO.Path.Combine(Base, "Elements", "maps.json"))[1];
+                cave.Size = new Size(500, 400);
+                Files.Json_Write_Map(cave);
                 Face(game, Keys.Down);
                 Key(game, Keys.A);
                 Assert.Equal("Cave", Get<string>(game, "map"));
+                Assert.Equal(500, Get<List<Worldelement>>(game, "worldelements").Single(w => w.Name == "Wall4").Location.X);
                 Assert.Equal(Get<PictureBox>(game, "Charakter").Location, Screen(game, 200, 300));
                 var boxes = Get<List<PictureBox>>(game, "elements");
                 Assert.Equal(new[] { "Back", "Ghost", "Crate", "Wall1", "Wall2", "Wall3", "Wall4" }, Get<List<Worldelement>>(game, "worldelements").Select(w => w.Name));

@@ -1061,9 +1061,9 @@ namespace TEST
                 if (enemielist[enemies.IndexOf(enemy)].Invisframes < 0)
                 {
                     Item weapon = hotbar[player.Selected_Slot];
-                    // The enemy's defense takes Defense percent off the damage, the same formula as
-                    // the player's in TakeDmg; 100 or more leaves none. If the enemy's health is
-                    // not above that amount, the hit kills it.
+                    // The enemy's defense takes Defense percent off the damage, like the player's
+                    // in TakeDmg, and here 100 or more leaves none. If the enemy's health is not
+                    // above that amount, the hit kills it.
                     if (enemielist[enemies.IndexOf(enemy)].Healh > (weapon.Damage * Math.Max(0, bowlifetime - enemielist[enemies.IndexOf(enemy)].Defense) / bowlifetime))
                     {
                         enemielist[enemies.IndexOf(enemy)].Healh = enemielist[enemies.IndexOf(enemy)].Healh - (weapon.Damage * Math.Max(0, bowlifetime - enemielist[enemies.IndexOf(enemy)].Defense) / bowlifetime);

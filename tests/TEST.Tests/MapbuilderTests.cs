@@ -199,6 +199,7 @@ namespace TEST.Tests
             Key(builder, Keys.Return);
             Assert.Equal("Sword", Get<TextBox>(builder, "txtIName").Text);
             Get<TextBox>(builder, "txtIDMG").Text = "25";
+            Get<ComboBox>(builder, "comboIType").SelectedItem = Weapontype.Sword;
             Call(builder, "btnISave_Click", builder, EventArgs.Empty);
             Assert.Equal(25, Items().Single(i => i.Id == "Midas_Leg_1").Damage);
             Assert.Equal(3, Items().Count);

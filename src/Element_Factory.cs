@@ -21,30 +21,27 @@ namespace TEST
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Elements\" + map + @"\worldelements.json");
             String jsonres = File.ReadAllText(path);
             // A file holding "null" or nothing makes this null, and AddRange then throws.
-            List<Worldelement> elementes = JsonConvert.DeserializeObject<List<Worldelement>>((string)jsonres);
-            elements.AddRange(elementes);
+            elements.AddRange(JsonConvert.DeserializeObject<List<Worldelement>>(jsonres));
             return elements;
         }
         #endregion
         #region setEnemies
         public List<Enemy> Set_Enemies(string map)
         {
-            List<Enemy> enemies = new List<Enemy>();
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Elements\" + map + @"\enemies.json");
             String jsonres = File.ReadAllText(path);
             // Unlike the scenery reader, the parsed list is returned as is, so an empty or "null"
             // file gives null instead of an empty list.
-            enemies = JsonConvert.DeserializeObject<List<Enemy>>((string)jsonres);
+            List<Enemy> enemies = JsonConvert.DeserializeObject<List<Enemy>>(jsonres);
             return enemies;
         }
         #endregion
         #region setChests
         public List<Chest> Set_Chests(string map)
         {
-            List<Chest> chests = new List<Chest>();
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Elements\" + map + @"\chests.json");
             String jsonres = File.ReadAllText(path);
-            chests = JsonConvert.DeserializeObject<List<Chest>>((string)jsonres);
+            List<Chest> chests = JsonConvert.DeserializeObject<List<Chest>>(jsonres);
             return chests;
         }
         #endregion
@@ -111,16 +108,16 @@ namespace TEST
             return inviswalls;
         }
         #endregion
-        public List<Map> Set_Maps(string mapDirectory)
+        public List<Map> Set_Maps(string mapPath)
         {
-            String jsonres = File.ReadAllText(mapDirectory);
-            List<Map> maps = JsonConvert.DeserializeObject<List<Map>>((string)jsonres);
+            String jsonres = File.ReadAllText(mapPath);
+            List<Map> maps = JsonConvert.DeserializeObject<List<Map>>(jsonres);
             return maps;
         }
-        public List<Item> Set_Items(string itemDirectory)
+        public List<Item> Set_Items(string itemPath)
         {
-            String jsonres = File.ReadAllText(itemDirectory);
-            List<Item> items = JsonConvert.DeserializeObject<List<Item>>((string)jsonres);
+            String jsonres = File.ReadAllText(itemPath);
+            List<Item> items = JsonConvert.DeserializeObject<List<Item>>(jsonres);
             return items;
         }
         #region Json Write

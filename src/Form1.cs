@@ -52,8 +52,8 @@ namespace TEST
         private string pictureCharakterDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Charakter");
         private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Enemies");
         private string pictureItemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Items");
-        private string mapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
-        private string itemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\items.json");
+        private string mapPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
+        private string itemPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\items.json");
 
 
 
@@ -65,13 +65,13 @@ namespace TEST
 
         private System.Windows.Forms.Timer timer;
         private System.Windows.Forms.Timer gameticks;
-        private int invinciblityFrames;
+        private int invincibilityFrames;
 
         private int bowlifetime_count = 0;
         private const int bowlifetime = 100;
         private bool arrowshoot = false;
         private int arrowslot;
-        private int bird_cldown = 20;
+        private int bird_cooldown = 20;
         private bool bird_flight = false;
         private int bird_iterator = 50;
         private Direction bowdirection;
@@ -275,7 +275,7 @@ namespace TEST
         {
             // These counters keep falling without a lower bound. The code only ever tests them
             // with "< 0", so any negative value means "expired".
-            invinciblityFrames--;
+            invincibilityFrames--;
             incrementfacing--;
 
             // The bird's flight and cooldown counters are fields on the form, not on each Enemy.
@@ -286,7 +286,7 @@ namespace TEST
             }
             else
             {
-                bird_cldown--;
+                bird_cooldown--;
             }
             // The sprite is re-rotated at most once every five ticks, because incrementfacing is
             // reset to 4 and must drop below 0. This stops the image being rebuilt on every short
@@ -735,7 +735,7 @@ namespace TEST
         /// </summary>
         private void TakeDmg(int dmg)
         {
-            if (invinciblityFrames < 0)
+            if (invincibilityFrames < 0)
             {
                 // A hit that would bring health to or below zero is not subtracted. It goes
                 // straight to Died, and Died refills the bar.
@@ -744,7 +744,7 @@ namespace TEST
                     // bowlifetime (100) is also used as the scale for defense here. Defense takes
                     // that many percent off the damage.
                     healthbar.Value = healthbar.Value - (dmg * (bowlifetime - player.Defense) / bowlifetime);
-                    invinciblityFrames = 50;
+                    invincibilityFrames = 50;
                 }
                 else
                 {
@@ -991,56 +991,56 @@ namespace TEST
         /// </summary>
         private void Move_Arrow()
         {
-            int lifespeed = 4;
+            int arrowspeed = 4;
 
             switch (bowdirection)
             {
                 case Direction.Up:
-                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X, hotbaritems[player.Selected_Slot].Location.Y - lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X, hotbaritems[player.Selected_Slot].Location.Y - arrowspeed);
                     }
                     break;
                 case Direction.Up_Left:
-                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], lifespeed) && !IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], arrowspeed) && !IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - lifespeed, hotbaritems[player.Selected_Slot].Location.Y - lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - arrowspeed, hotbaritems[player.Selected_Slot].Location.Y - arrowspeed);
                     }
                     break;
                 case Direction.Up_Right:
-                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], lifespeed) && !IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Up, hotbaritems[player.Selected_Slot], arrowspeed) && !IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + lifespeed, hotbaritems[player.Selected_Slot].Location.Y - lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + arrowspeed, hotbaritems[player.Selected_Slot].Location.Y - arrowspeed);
                     }
                     break;
                 case Direction.Down:
-                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X, hotbaritems[player.Selected_Slot].Location.Y + lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X, hotbaritems[player.Selected_Slot].Location.Y + arrowspeed);
                     }
                     break;
                 case Direction.Down_Left:
-                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], lifespeed) && !IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], arrowspeed) && !IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - lifespeed, hotbaritems[player.Selected_Slot].Location.Y + lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - arrowspeed, hotbaritems[player.Selected_Slot].Location.Y + arrowspeed);
                     }
                     break;
                 case Direction.Down_Right:
-                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], lifespeed) && !IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Down, hotbaritems[player.Selected_Slot], arrowspeed) && !IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + lifespeed, hotbaritems[player.Selected_Slot].Location.Y + lifespeed);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + arrowspeed, hotbaritems[player.Selected_Slot].Location.Y + arrowspeed);
                     }
                     break;
                 case Direction.Right:
-                    if (!IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Right, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + lifespeed, hotbaritems[player.Selected_Slot].Location.Y);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X + arrowspeed, hotbaritems[player.Selected_Slot].Location.Y);
                     }
                     break;
                 case Direction.Left:
-                    if (!IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], lifespeed))
+                    if (!IsCollision(Direction.Left, hotbaritems[player.Selected_Slot], arrowspeed))
                     {
-                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - lifespeed, hotbaritems[player.Selected_Slot].Location.Y);
+                        hotbaritems[player.Selected_Slot].Location = new Point(hotbaritems[player.Selected_Slot].Location.X - arrowspeed, hotbaritems[player.Selected_Slot].Location.Y);
                     }
                     break;
             }
@@ -1106,9 +1106,9 @@ namespace TEST
         /// </summary>
         private void Element_Initialisation()
         {
-            maps.AddRange(element_Factory.Set_Maps(mapDirectory));
+            maps.AddRange(element_Factory.Set_Maps(mapPath));
             mapitem = maps.Where(n => n.Name == map).FirstOrDefault();
-            itemlist.AddRange(element_Factory.Set_Items(itemDirectory));
+            itemlist.AddRange(element_Factory.Set_Items(itemPath));
 
             worldelements.AddRange(element_Factory.Set_Elements(map));
             worldelements.AddRange(element_Factory.Set_Inviswalls(mapitem));
@@ -1159,7 +1159,7 @@ namespace TEST
                 elements.Add(picturebox);
 
             }
-            Fill_Emtpy_Elements(worldelements.Count, "Worldelement");
+            Fill_Empty_Elements(worldelements.Count, "Worldelement");
 
 
 
@@ -1186,7 +1186,7 @@ namespace TEST
                 enemies.Add(picturebox);
 
             }
-            Fill_Emtpy_Elements(enemielist.Count, "Enemy");
+            Fill_Empty_Elements(enemielist.Count, "Enemy");
 
 
 
@@ -1210,7 +1210,7 @@ namespace TEST
                 chestboxlist.Add(picturebox);
 
             }
-            Fill_Emtpy_Elements(chests.Count, "Chest");
+            Fill_Empty_Elements(chests.Count, "Chest");
 
 
 
@@ -1240,7 +1240,7 @@ namespace TEST
         /// If a list ended up with no boxes, this adds exactly one hidden, disabled placeholder.
         /// Lists with one or more boxes get nothing. With count 0 the loop runs once, for i = 0.
         /// </summary>
-        private void Fill_Emtpy_Elements(int count, string listkey)
+        private void Fill_Empty_Elements(int count, string listkey)
         {
             if (count < 1)
             {
@@ -1614,7 +1614,7 @@ namespace TEST
         private void Enter(Worldelement item)
         {
             // The maps are read again, so a map saved in the Mapbuilder since the start is found.
-            maps = element_Factory.Set_Maps(mapDirectory);
+            maps = element_Factory.Set_Maps(mapPath);
             map = item.NewMap;
             string piclink = Path.Combine(pictureMapDirectory, maps.Where(n => n.Name == item.NewMap).Select(n => n.Img).FirstOrDefault());
             LoadImage(piclink);
@@ -1730,7 +1730,7 @@ namespace TEST
                     // ignoring collisions, and the cooldown starts again.
                     if (Math.Abs(itembounds.X - charabounds.X) < 1000 && Math.Abs(itembounds.Y - charabounds.Y) < 1000)
                     {
-                        if (bird_cldown < 0)
+                        if (bird_cooldown < 0)
                         {
                             if (!bird_flight)
                             {
@@ -1757,7 +1757,7 @@ namespace TEST
                             // each dash lasts 51 game ticks before the reset.
                             if (bird_iterator < 0)
                             {
-                                bird_cldown = 20;
+                                bird_cooldown = 20;
                                 bird_flight = false;
                                 bird_iterator = 50;
                             }

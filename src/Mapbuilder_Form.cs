@@ -19,7 +19,7 @@ namespace TEST
 
         private Direction facing;
 
-        public string filepaths;
+        public string filepath;
 
         public string mapname;
 
@@ -44,9 +44,9 @@ namespace TEST
 
         private string pictureEnemiesDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures/Enemies");
 
-        private string mapDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
+        private string mapPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\maps.json");
 
-        private string itemDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\items.json");
+        private string itemPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Elements\\items.json");
 
         public List<Worldelement> worldelements = new List<Worldelement>();
 
@@ -60,7 +60,7 @@ namespace TEST
         /// Index of the next unused box in the pool. It only grows, because deleting an element
         /// hides its box and never frees the slot.
         /// </summary>
-        public int elemntcount = 0;
+        public int elementcount = 0;
         
         private Map mapitem = new Map();
         
@@ -116,8 +116,8 @@ namespace TEST
             // KeyPreview lets the form see arrow keys before the focused child control handles
             // them.
             this.KeyPreview = true;
-            this.KeyDown += new KeyEventHandler(Form1_KeyDown);
-            this.KeyUp += new KeyEventHandler(Form1_KeyUp);
+            this.KeyDown += new KeyEventHandler(Mapbuilder_KeyDown);
+            this.KeyUp += new KeyEventHandler(Mapbuilder_KeyUp);
             this.btnSaveMap.BringToFront();
             txtCId.Visible = false;
             txtOId.Visible = false;
@@ -131,11 +131,11 @@ namespace TEST
         /// </summary>
         private void Load_Entities()
         {
-            maps.AddRange(element_Factory.Set_Maps(mapDirectory));
+            maps.AddRange(element_Factory.Set_Maps(mapPath));
             combomaps.Items.AddRange(maps.Select(m => m.Name).ToArray());
             
             itemlist = new List<Item>();
-            itemlist.AddRange(element_Factory.Set_Items(itemDirectory));
+            itemlist.AddRange(element_Factory.Set_Items(itemPath));
             comboCItems.Items.AddRange(itemlist.Select(i => i.Name).ToArray());
 
             combOType.DataSource = Enum.GetValues(typeof(Elementtype));
@@ -145,7 +145,7 @@ namespace TEST
             comboIType.DataSource = Enum.GetValues(typeof(Weapontype));
         }
 
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        private void Mapbuilder_KeyDown(object sender, KeyEventArgs e)
         {
 
             // While any edit or save panel is visible, keys are ignored. Otherwise arrow presses
@@ -193,7 +193,7 @@ namespace TEST
                             // breaks this lookup.
                             string id = text.Substring(3,36).Trim();
                             var item = worldelements.Where(w => w.Id == id).FirstOrDefault();
-                            DeleteObjets(item.Id);
+                            DeleteObjects(item.Id);
                             // The entry leaves the list, so a second Delete finds no stale selection.
                             lBoxObjects.Items.Remove(text);
                             tabControl.Visible = false;
@@ -203,7 +203,7 @@ namespace TEST
                             string text = lBoxEnemy.SelectedItem as string;
                             string id = text.Substring(3, 36).Trim();
                             var item = enemies.Where(en => en.Id == id).FirstOrDefault();
-                            DeleteObjets(item.Id);
+                            DeleteObjects(item.Id);
                             lBoxEnemy.Items.Remove(text);
                             tabControl.Visible = false;
                         }
@@ -212,7 +212,7 @@ namespace TEST
                             string text = lBoxChest.SelectedItem as string;
                             string id = text.Substring(3, 36).Trim();
                             var item = chests.Where(c => c.Id == id).FirstOrDefault();
-                            DeleteObjets(item.Id);
+                            DeleteObjects(item.Id);
                             lBoxChest.Items.Remove(text);
                             tabControl.Visible = false;
                         }
@@ -264,7 +264,7 @@ namespace TEST
         /// Each released arrow clears its flag and updates the facing. The timer stops only once no
         /// arrow is held.
         /// </summary>
-        private void Form1_KeyUp(object sender, KeyEventArgs e)
+        private void Mapbuilder_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Right)
             {
@@ -332,13 +332,13 @@ namespace TEST
         /// Each loop breaks right after Remove, because changing a List while a foreach enumerates
         /// it throws.
         /// </summary>
-        private void DeleteObjets(string id)
+        private void DeleteObjects(string id)
         {
             foreach (var item in this.worldelements)
             {
                 if (item.Id == id)
                 {
-                    RemoveObjets(item.Id + item.Name);
+                    RemoveObjects(item.Id + item.Name);
                     worldelements.Remove(item);
                     break;
                 }
@@ -347,7 +347,7 @@ namespace TEST
             {
                 if (item.Id == id)
                 {
-                    RemoveObjets(item.Id + item.Name);
+                    RemoveObjects(item.Id + item.Name);
                     enemies.Remove(item);
                     break;
                 }
@@ -356,7 +356,7 @@ namespace TEST
             {
                 if (item.Id == id)
                 {
-                    RemoveObjets(item.Id + item.Name);
+                    RemoveObjects(item.Id + item.Name);
                     chests.Remove(item);
                     break;
                 }
@@ -367,7 +367,7 @@ namespace TEST
         /// Hides the box rather than removing it, so the pool keeps its entries and later indices
         /// stay valid.
         /// </summary>
-        private void RemoveObjets(string name)
+        private void RemoveObjects(string name)
         {
             var result = boxes.Select((pictureBox, index) => new { pictureBox, index })
                   .FirstOrDefault(x => x.pictureBox.Name == name);
@@ -434,10 +434,10 @@ namespace TEST
             txtOHeight.Text = item.Size.Height.ToString();
             txtOX.Text = item.Location.X.ToString();
             txtOY.Text = item.Location.Y.ToString();
-            // filepaths is shared by every form's picture button. Opening an element for edit sets
+            // filepath is shared by every form's picture button. Opening an element for edit sets
             // it to that element's stored file name, so saving without picking a picture keeps the
             // old image.
-            filepaths = item.Img;
+            filepath = item.Img;
             // The text lines are joined with '|', the separator btnOSave_Click splits on.
             txtboxText.Text = string.Join("|", item.Text);
             checkInvisible.Checked = item.Invisible;
@@ -459,7 +459,7 @@ namespace TEST
             txtHP.Text = item.Healh.ToString();
             txtDEF.Text = item.Defense.ToString();
             txtDMG.Text = item.Damage.ToString();
-            filepaths = item.Img;
+            filepath = item.Img;
             groupBoxEnemyCreation.Visible = true;
             groupBoxEnemyCreation.BringToFront();
         }
@@ -473,7 +473,7 @@ namespace TEST
             txtCHeight.Text = item.Size.Height.ToString();
             txtCX.Text = item.Location.X.ToString();
             txtCY.Text = item.Location.Y.ToString();
-            filepaths = item.Img;
+            filepath = item.Img;
             groupBoxChestCreation.Visible = true;
             groupBoxChestCreation.BringToFront();
         }
@@ -486,7 +486,7 @@ namespace TEST
             txtIDMG.Text = item.Damage.ToString();
             txtIReach.Text = item.Reach.ToString();
             checkBoxStack.Checked = item.Stackable;
-            filepaths = item.Img;
+            filepath = item.Img;
             groupItemAdd.Visible = true;
             groupItemAdd.BringToFront();
         }
@@ -568,7 +568,7 @@ namespace TEST
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {             
-                filepaths = openFileDialog.FileName;
+                filepath = openFileDialog.FileName;
             }
         }
 
@@ -583,7 +583,7 @@ namespace TEST
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filepaths = openFileDialog.FileName;
+                filepath = openFileDialog.FileName;
             }
         }
 
@@ -598,7 +598,7 @@ namespace TEST
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filepaths = openFileDialog.FileName;
+                filepath = openFileDialog.FileName;
             }
         }
 
@@ -613,7 +613,7 @@ namespace TEST
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filepaths = openFileDialog.FileName;
+                filepath = openFileDialog.FileName;
             }
         }
 
@@ -638,7 +638,7 @@ namespace TEST
             item.Size = new Size(int.Parse(txtOWidth.Text), int.Parse(txtOHeight.Text));
             // Only the file name is kept, and the folder is added again when the element is
             // displayed.
-            item.Img = Path.GetFileName(filepaths);
+            item.Img = Path.GetFileName(filepath);
             item.Text = txtboxText.Text.Split(splitchar).ToList();
             item.NewMap = txtboxNewMap.Text;
             item.Invisible = checkInvisible.Checked;
@@ -661,7 +661,7 @@ namespace TEST
             }
             else
             {
-                RemoveObjets(worldelements[index].Id + worldelements[index].Name);
+                RemoveObjects(worldelements[index].Id + worldelements[index].Name);
                 worldelements[index] = item;
             }
             groupBoxObjectcreation.Visible = false;
@@ -692,7 +692,7 @@ namespace TEST
             item.Name = txtEName.Text;
             item.Location = new Point(int.Parse(txtEX.Text), int.Parse(txtEY.Text));
             item.Size = new Size(int.Parse(txtEwidth.Text), int.Parse(txtEheight.Text));
-            item.Img = Path.GetFileName(filepaths);
+            item.Img = Path.GetFileName(filepath);
             item.Mapindex = mapname;
             item.Damage = int.Parse(txtDMG.Text);
             item.Healh = int.Parse(txtHP.Text);
@@ -705,7 +705,7 @@ namespace TEST
             }
             else
             {
-                RemoveObjets(enemies[index].Id + enemies[index].Name);
+                RemoveObjects(enemies[index].Id + enemies[index].Name);
                 enemies[index] = item;
             }
             groupBoxEnemyCreation.Visible = false;
@@ -738,14 +738,14 @@ namespace TEST
             item.Name = txtCName.Text;
             item.Location = new Point(int.Parse(txtCX.Text), int.Parse(txtCY.Text));
             item.Size = new Size(int.Parse(txtCWidth.Text), int.Parse(txtCHeight.Text));
-            item.Img = Path.GetFileName(filepaths);
+            item.Img = Path.GetFileName(filepath);
             if (index < 0)
             {
                 chests.Add(item);
             }
             else
             {
-                RemoveObjets(chests[index].Id + chests[index].Name);
+                RemoveObjects(chests[index].Id + chests[index].Name);
                 chests[index] = item;
             }
             groupBoxChestCreation.Visible = false;
@@ -774,7 +774,7 @@ namespace TEST
             item.Name = txtIName.Text;
             item.Damage = int.Parse(txtIDMG.Text);
             item.Reach = int.Parse(txtIReach.Text);
-            item.Img = Path.GetFileName(filepaths);
+            item.Img = Path.GetFileName(filepath);
             item.Stackable = checkBoxStack.Checked;
             item.Weapontype = (Weapontype)comboIType.SelectedItem;
             // Stack size is 1 for non-stackable items and 64 for stackable ones.
@@ -828,22 +828,22 @@ namespace TEST
             } else
             {
                 // A full pool grows by one box.
-                if (elemntcount == boxes.Length)
+                if (elementcount == boxes.Length)
                 {
-                    Array.Resize(ref boxes, elemntcount + 1);
-                    boxes[elemntcount] = new PictureBox();
-                    this.Controls.Add(boxes[elemntcount]);
+                    Array.Resize(ref boxes, elementcount + 1);
+                    boxes[elementcount] = new PictureBox();
+                    this.Controls.Add(boxes[elementcount]);
                 }
-                boxes[elemntcount].Name = name;
-                boxes[elemntcount].Location = location;
-                boxes[elemntcount].Size = size;
+                boxes[elementcount].Name = name;
+                boxes[elementcount].Location = location;
+                boxes[elementcount].Size = size;
                 if (img != null)
                 {
-                    boxes[elemntcount].Image = new Bitmap(img);
+                    boxes[elementcount].Image = new Bitmap(img);
                 }
-                boxes[elemntcount].BringToFront();
-                boxes[elemntcount].Visible = true;
-                elemntcount++;
+                boxes[elementcount].BringToFront();
+                boxes[elementcount].Visible = true;
+                elementcount++;
             }
             
         }
@@ -874,7 +874,7 @@ namespace TEST
                     comboBox.SelectedIndex = comboBox.DataSource == null ? -1 : 0;
                 }
             }
-            filepaths = null;
+            filepath = null;
         }
 
         private void button1_Click(object sender, EventArgs e)

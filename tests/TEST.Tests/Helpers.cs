@@ -32,7 +32,7 @@ namespace TEST.Tests
             o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
         public static void Key(Form form, Keys key, bool down = true) =>
-            Call(form, down ? "Form1_KeyDown" : "Form1_KeyUp", form, new KeyEventArgs(key));
+            Call(form, form.GetType().Name + (down ? "_KeyDown" : "_KeyUp"), form, new KeyEventArgs(key));
 
         public static void Tick(Form1 game, int times = 1)
         {

@@ -12,7 +12,7 @@ namespace TEST.Tests
 {
     /// <summary>
     /// The Mapbuilder's jobs, in the window that L opens in the game. Its file dialogs are modal,
-    /// so a test sets what their handlers would set (mappicpath, mapname, filepaths).
+    /// so a test sets what their handlers would set (mappicpath, mapname, filepath).
     /// </summary>
     public class MapbuilderTests
     {
@@ -145,7 +145,7 @@ namespace TEST.Tests
                 Click(builder, "Object", 700 + 2 * i, 700);
                 Assert.Equal("", Get<TextBox>(builder, "txtOId").Text);
                 Fill(builder, "txtOName", "Tree", "txtOWidth", "1", "txtOHeight", "1");
-                builder.filepaths = Path.Combine(Base, "Pictures", "Objects", "TestTree.png");
+                builder.filepath = Path.Combine(Base, "Pictures", "Objects", "TestTree.png");
                 Call(builder, "btnOSave_Click", builder, EventArgs.Empty);
             }
             Assert.Equal(Melvin.Id, builder.worldelements[0].Id);

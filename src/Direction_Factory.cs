@@ -25,36 +25,36 @@ namespace TEST
                 // all four, fall through and return Up rather than the previous facing.
                 if (move_right && !move_left && !move_down && !move_up)
                 {
-                    if (temp != Direction.Right) temp = Direction.Right;
+                    temp = Direction.Right;
                 }
                 else if (!move_right && move_left && !move_down && !move_up)
                 {
-                    if (temp != Direction.Left) temp = Direction.Left;
+                    temp = Direction.Left;
                 }
                 else if (!move_right && !move_left && move_down && !move_up)
                 {
-                    if (temp != Direction.Down) temp = Direction.Down;
+                    temp = Direction.Down;
                 }
 
                 else if (!move_right && !move_left && !move_down && move_up)
                 {
-                    if (temp != Direction.Up) temp = Direction.Up;
+                    temp = Direction.Up;
                 }
                 else if (move_right && !move_left && !move_down && move_up)
                 {
-                    if (temp != Direction.Up_Right) temp = Direction.Up_Right;
+                    temp = Direction.Up_Right;
                 }
                 else if (move_right && !move_left && move_down && !move_up)
                 {
-                    if (temp != Direction.Down_Right) temp = Direction.Down_Right;
+                    temp = Direction.Down_Right;
                 }
                 else if (!move_right && move_left && move_down && !move_up)
                 {
-                    if (temp != Direction.Down_Left) temp = Direction.Down_Left;
+                    temp = Direction.Down_Left;
                 }
                 else if (!move_right && move_left && !move_down && move_up)
                 {
-                    if (temp != Direction.Up_Left) temp = Direction.Up_Left;
+                    temp = Direction.Up_Left;
                 }
             }
 

@@ -150,7 +150,7 @@ namespace TEST.Tests
             using (var game = Start())
             {
                 // Cave saved 100 wider in the Mapbuilder after the start.
-                var cave = Files.Set_Maps(System.IO.Path.Combine(Base, "Elements", "maps.json"))[1];
+                var cave = Maps().Single(m => m.Name == "Cave");
                 cave.Size = new Size(500, 400);
                 Files.Json_Write_Map(cave);
                 Face(game, Keys.Down);

@@ -26,6 +26,8 @@ namespace TEST.Tests
         /// <summary>The program's own JSON reader and writer for the Elements folder.</summary>
         public static readonly Element_Factory Files = new Element_Factory();
 
+        public static List<Map> Maps() => Files.Set_Maps(Path.Combine(Base, "Elements", "maps.json"));
+
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
 
         public static object Call(object o, string name, params object[] args) =>

@@ -52,8 +52,6 @@ namespace TEST.Tests
 
         static PictureBox BoxOf(Mapbuilder builder, string id, string name) => Get<PictureBox[]>(builder, "boxes").First(b => b.Name == id + name);
 
-        static List<Map> Maps() => Files.Set_Maps(Path.Combine(Base, "Elements", "maps.json"));
-
         static List<Item> Items() => Files.Set_Items(Path.Combine(Base, "Elements", "items.json"));
 
         static void SaveMap(Mapbuilder builder, params string[] namesAndValues)
